@@ -1,0 +1,49 @@
+using System.Text.Json.Serialization;
+
+namespace Mitevex.ApiClient.DeviceControlService;
+
+[System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.5.0.0 (NJsonSchema v11.4.0.0 (Newtonsoft.Json v13.0.0.0))")]
+public partial class VideoServerResponse
+{
+    [JsonPropertyName("id")]
+    public System.Guid Id { get; set; }
+
+    [JsonPropertyName("name")]
+    public string? Name { get; set; }
+
+    [JsonPropertyName("forBlockedArchive")]
+    public bool ForBlockedArchive { get; set; }
+
+    [JsonPropertyName("urlAddress")]
+    public string? UrlAddress { get; set; }
+
+    [JsonPropertyName("hlsHost")]
+    public string? HlsHost { get; set; }
+
+    [JsonPropertyName("hlsPort")]
+    public int? HlsPort { get; set; }
+
+    [JsonPropertyName("rtspHost")]
+    public string? RtspHost { get; set; }
+
+    [JsonPropertyName("rtspPort")]
+    public int? RtspPort { get; set; }
+
+    [JsonPropertyName("isDisabledForBalancing")]
+    public bool IsDisabledForBalancing { get; set; }
+
+    [JsonPropertyName("isArchiveEnabled")]
+    public bool IsArchiveEnabled { get; set; }
+
+    [JsonPropertyName("bandwidthLimit")]
+    public long? BandwidthLimit { get; set; }
+
+    [JsonPropertyName("secretKey")]
+    public string? SecretKey { get; set; }
+
+    [JsonPropertyName("createdAt")]
+    public System.DateTimeOffset CreatedAt { get; set; }
+
+    [JsonPropertyName("updatedAt")]
+    public System.DateTimeOffset? UpdatedAt { get; set; }
+}
