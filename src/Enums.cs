@@ -51,3 +51,10 @@ public enum StreamType
     [EnumMember(Value = @"Sub")]
     Sub = 1,
 }
+public enum VideoArchiveStatus
+{
+    [EnumMember(Value = @"Active")]
+    Active = 0,
+    [EnumMember(Value = @"Blocked")]
+    Blocked = 1,
+}

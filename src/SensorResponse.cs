@@ -1,0 +1,28 @@
+using System.Text.Json.Serialization;
+
+namespace Mitevex.ApiClient.DeviceControlService;
+
+public partial class SensorResponse
+{
+    [JsonPropertyName("id")]
+    public System.Guid Id { get; set; }
+
+    [JsonPropertyName("cameraId")]
+    public System.Guid CameraId { get; set; }
+
+    [JsonPropertyName("name")]
+    public string? Name { get; set; }
+
+    [JsonPropertyName("sensorType")]
+    [JsonConverter(typeof(JsonStringEnumConverter))]
+    public SensorType SensorType { get; set; }
+
+    [JsonPropertyName("configuration")]
+    public SensorConfiguration? Configuration { get; set; }
+
+    [JsonPropertyName("createdAt")]
+    public System.DateTimeOffset CreatedAt { get; set; }
+
+    [JsonPropertyName("updatedAt")]
+    public System.DateTimeOffset? UpdatedAt { get; set; }
+}
