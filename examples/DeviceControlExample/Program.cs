@@ -30,7 +30,7 @@ try
 }
 catch (ApiException e)
 {
-    Console.Error.WriteLine($"The service answered with status {e.StatusCode}: {e.Message}");
+    Console.Error.WriteLine($"Request failed with status {e.StatusCode}. {e.Response}");
     return 1;
 }
 
