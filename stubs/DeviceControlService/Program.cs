@@ -59,7 +59,7 @@ app.MapPost("api/Camera/layouts/{id:guid}/share", (Guid id, CameraLayoutShareCre
     if (!layouts.ContainsKey(id))
         return Results.NotFound();
     CameraLayoutShareResponse? share = null;
-    foreach (var user in body.UserIds)
+    foreach (var user in body.UserIds ?? [])
     {
         share = shares.GetOrAdd((id, user), _ => new CameraLayoutShareResponse { Id = Guid.NewGuid(), SharedWithUserId = user, Permissions = CameraLayoutSharePermission.Read });
         share.IsActive = true;
@@ -154,7 +154,7 @@ static IResult Wrap(object? data) => data is null ? Results.NotFound() : Results
 
 static IResult Done(bool found) => found ? Results.Ok() : Results.NotFound();
 
-// One page of the items, ordered by `orderBy` as "name" or "name,desc" (a JSON property name).
+// One page of the items, ordered by `orderBy` as "name" or "name,desc" (a JSON property name); dates by instant.
 static object Page<T>(IEnumerable<T> all, int? pageNumber, int? pageSize, string? orderBy)
 {
     var items = all.ToList();
@@ -165,7 +165,9 @@ static object Page<T>(IEnumerable<T> all, int? pageNumber, int? pageSize, string
         var order = Comparer<JsonNode?>.Create((a, b) =>
             a is JsonValue x && b is JsonValue y && x.TryGetValue(out double dx) && y.TryGetValue(out double dy)
                 ? dx.CompareTo(dy)
-                : string.CompareOrdinal(a?.ToString(), b?.ToString()));
+                : a is JsonValue u && b is JsonValue v && u.TryGetValue(out DateTimeOffset ta) && v.TryGetValue(out DateTimeOffset tb)
+                    ? ta.CompareTo(tb)
+                    : string.CompareOrdinal(a?.ToString(), b?.ToString()));
         items = (parts.Length > 1 && parts[1] == "desc" ? items.OrderByDescending(key, order) : items.OrderBy(key, order)).ToList();
     }
     var number = pageNumber ?? 1;

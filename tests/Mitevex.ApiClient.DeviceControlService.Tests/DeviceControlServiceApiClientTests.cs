@@ -105,6 +105,7 @@ public sealed class DeviceControlServiceApiClientTests : IDisposable
         var otherUser = Guid.NewGuid();
         var share = (await _client.ShareLayoutAsync(layout.Id, new CameraLayoutShareCreateRequest { UserIds = [otherUser, layout.OwnerId] })).Data!;
         Assert.Equal((layout.OwnerId, CameraLayoutSharePermission.Read, true), (share.SharedWithUserId, share.Permissions, share.IsActive));
+        Assert.Equal(404, (await Assert.ThrowsAsync<ApiException>(() => _client.ShareLayoutAsync(layout.Id, new CameraLayoutShareCreateRequest()))).StatusCode);
         var users = (await _client.GetUsersOfCameraLayoutAsync(layout.Id)).Data!;
         Assert.Equal(new[] { layout.OwnerId, otherUser }.OrderBy(u => u), users.Select(u => u.SharedWithUserId).OrderBy(u => u));
 
@@ -179,8 +180,10 @@ public sealed class DeviceControlServiceApiClientTests : IDisposable
         var stream = await _client.CreateStreamAsync(new StreamCreateRequest { CameraId = Guid.NewGuid(), Name = "Yard", StreamUrl = "rtsp://yard" });
         var start = new DateTimeOffset(2026, 1, 1, 10, 0, 0, TimeSpan.FromHours(3));
         var first = (await _client.CreateVideoArchiveAsync(new ArchiveMetadataCreateRequest { ArchiveId = Guid.NewGuid(), StreamId = stream.Id, Start = start, End = start.AddHours(1), Url = "http://archive/1" })).Data!;
-        var second = (await _client.CreateVideoArchiveAsync(new ArchiveMetadataCreateRequest { ArchiveId = Guid.NewGuid(), StreamId = stream.Id, Start = start.AddHours(1), End = start.AddHours(2), Url = "http://archive/2" })).Data!;
+        var second = (await _client.CreateVideoArchiveAsync(new ArchiveMetadataCreateRequest { ArchiveId = Guid.NewGuid(), StreamId = stream.Id, Start = start.AddHours(1).ToUniversalTime(), End = start.AddHours(2), Url = "http://archive/2" })).Data!;
         Assert.Equal((VideoArchiveStatus.Active, "http://archive/1"), (first.Status, first.Url));
+        var byStart = (await _client.GetWithOrderFilterPagination4Async(null, null, null, "start", null, null, null, null)).Data!;
+        Assert.Equal(new[] { first.ArchiveId, second.ArchiveId }, byStart.Items!.Select(i => i.ArchiveId));
 
         await _client.UpdateVideoArchiveStatusAsync(second.ArchiveId, VideoArchiveStatus.Blocked);
         Assert.Equal(VideoArchiveStatus.Blocked, (await _client.GetVideoArchiveByIdAsync(second.ArchiveId)).Data!.Status);
